@@ -1,0 +1,65 @@
+using UnityEngine;
+
+public class PassengerViewAnimation : MonoBehaviour {
+
+	Vector3 TempPos;
+
+	private bool OnlyOnce = true;
+
+	private Quaternion Rot;
+
+	/// <summary>
+	/// Static, so reset in Awake. It grows every frame the button is unpressed, and its parity
+	/// picks which animation plays on a press.
+	/// </summary>
+	private static int i = 3;
+
+	void Awake ()
+	{
+		i = 3;
+		GetComponent<Animator>().enabled = false;
+		PassengerButton.PassengerButton_Is_Pressesd = false;
+	}
+
+	void Start ()
+	{
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		// Only animal runs animate the passenger camera.
+		if(PlayerPrefs.GetInt("Animals") == 1)
+		{
+			if(PassengerButton.PassengerButton_Is_Pressesd)
+			{
+				if(i % 2 == 0)
+				{
+					GetComponent<Animator>().enabled = true;
+					GetComponent<Animator>().Play("PassengerCameraAnimation");
+
+				}
+				else 
+				{
+					GetComponent<Animator>().enabled = true;
+					GetComponent<Animator>().Play("PassengerCameraAnimation2");
+				}
+			}
+			else
+			{
+				i ++;
+				GetComponent<Animator>().enabled = true;
+				GetComponent<Animator>().Play("PassengerCameraStaticAnimation");
+			}
+		}
+	}
+
+	public void DisableAnimator()
+	{
+		GetComponent<Animator>().enabled = false;
+		transform.position = TempPos;
+		transform.rotation = Rot;
+		print("DisableAnimator");
+	}
+}

@@ -32,7 +32,7 @@ public static class Program
 					default: Console.WriteLine("Commands: tap NAME, key escape, slide N, wait SECONDS, look, prefs, quit"); break;
 				}
 			}
-			catch (Exception e) when (e is ArgumentException || e is FormatException || e is NullReferenceException)
+			catch (Exception e) when (e.Message.StartsWith("No button") && e is ArgumentException || e is FormatException || e is NullReferenceException)
 			{
 				Console.WriteLine("Can't: " + (e is NullReferenceException ? "no Slider here" : e.Message));
 			}
@@ -45,13 +45,14 @@ public static class Program
 		foreach (GameObject o in Engine.Objects.ToList())
 		{
 			string name = o.name + ": ";
-			if (o.GetComponent<GUIText>() is GUIText text && text.enabled) Console.WriteLine(name + "\"" + text.text + "\"");
+			if (o.GetComponent<GUIText>() is GUIText text && text.enabled && text.material.color.a > 0) Console.WriteLine(name + "\"" + text.text + "\"");
 			if (o.GetComponent<GUITexture>() is GUITexture tex && tex.enabled)
 				Console.WriteLine(name + "texture " + tex.texture + ", alpha " + tex.color.a.ToString("0.##", CultureInfo.InvariantCulture));
 			if (o.GetComponent<AudioSource>() is AudioSource audio && audio.isPlaying)
 				Console.WriteLine(name + "playing " + audio.clip + ", pitch " + audio.pitch.ToString("0.##", CultureInfo.InvariantCulture));
 			if (o.GetComponent<Animator>() is Animator animator && animator.enabled) Console.WriteLine(name + "animator " + animator.state);
-			if (o.GetComponent<Animation>() is Animation animation) Console.WriteLine(name + "animation " + animation.clip);
+			if (o.GetComponent<Animation>() is Animation animation && animation.clip != null) Console.WriteLine(name + "animation " + animation.clip);
+			if (o.GetComponent<Rigidbody>() is Rigidbody body && body.velocity != Vector3.zero) Console.WriteLine(name + "moving, at " + o.transform.position);
 			if (o.name.EndsWith("View")) Console.WriteLine(name + "camera on");
 			if (o.name == "Train06_Engine (1)") Console.WriteLine(name + "at " + o.transform.position);
 		}

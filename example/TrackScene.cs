@@ -109,7 +109,7 @@ public static partial class Scenes
 		destroyView.With<CameraRotation>(c => c.target = player);
 		GameObject cameraButton = Button("CameraButton");
 		cameraButton.With<CameraViewHandlingButton>(c => { c.AboveView = above; c.FronView = front; c.SideView = side; c.TopView = top; c.PassengerView = passengerView; c.DestroyView = destroyView; });
-		destroyView.SetActive(false);
+		foreach (GameObject view in new[] { front, side, top, passengerView, destroyView }) view.SetActive(false);
 		GameObject passengerButton = Button("PassengerButton");
 		passengerButton.transform.localScale = new Vector3(0.1f, 0.1f, 1);
 		passengerButton.With<PassengerButton>();
@@ -200,7 +200,7 @@ public static partial class Scenes
 		{
 			GameObject beast = Obj(kind, animalEnd.transform, 10, 0, 300);
 			beast.With<Rigidbody>();
-			beast.With<Animation>(a => a.clip = "walk");
+			beast.With<Animation>();
 			MoveScript move = beast.With<MoveScript>(m => { m.speed = new Vector3(3, 3, 3); m.direction = new Vector3(1, 0, 0); });
 			beast.With<AnimalsOutSideScript>(a => a.Move = move);
 		}

@@ -15,9 +15,9 @@ public class StarAccordintToScore : MonoBehaviour
 		print("Total Number of Stops: " + GUITEXTEFFECT.TotalNumberOfPassengerStops);
 		print("Stops at which Train Stops: " + GUITEXTEFFECT.PassengerStopsAtWhichTrainStop);
 		int TotalNumberOfPassengerStops_Private = GUITEXTEFFECT.TotalNumberOfPassengerStops;
-		int TotalNumberOfPassengerStops_Private1 = GUITEXTEFFECT.TotalNumberOfPassengerStops;
-		// Three or more stops give three stars, exactly two give two, and zero, one or a negative
-		// count give one.
+		int TotalNumberOfPassengerStops_Private1 = GUITEXTEFFECT.PassengerStopsAtWhichTrainStop;
+		// Three or more stops served give three stars, exactly two give two, and zero, one or a
+		// negative count give one.
 		if (TotalNumberOfPassengerStops_Private1 >= 3)
 		{
 			print("3 Start");

@@ -26,8 +26,12 @@ public class AdjustSpeedOfTrain : MonoBehaviour {
 
     void Update()
     {
-
-        
+        // Moves the trains forward by currentSpeed units a second and publishes the speed and the
+        // position to the scripts that read them.
+        transform.position += transform.forward * currentSpeed * Time.deltaTime;
+        CheckingSpeed = currentSpeed;
+        AnimalsOutSideScript.Speed = currentSpeed;
+        Patrolling.PositionOfTrain = transform.position;
     }// en update
 
     public void AdjustSpeed(float newSpeed)

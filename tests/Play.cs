@@ -27,6 +27,13 @@ public abstract class Play
 		Engine.Step(0);
 	}
 
+	// A tap, then one more frame for a scene that the release asked for.
+	protected static void Press(string name)
+	{
+		Engine.Tap(name);
+		Engine.Step(0);
+	}
+
 	protected static GameObject Find(string name) { return GameObject.Find(name); }
 	protected static bool Logged(string line) { return Engine.Log.Contains(line); }
 	protected static T Get<T>(string name) { return Find(name).GetComponent<T>(); }

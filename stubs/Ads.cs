@@ -8,10 +8,11 @@ namespace Heyzap
 		public const int FLAG_NO_OPTIONS = 0;
 		internal static bool started;
 		public static void start(string publisherId, int options) { started = true; }
-		internal static void Reset() { started = false; HZVideoAd.fetched = HZInterstitialAd.fetched = false; }
+		internal static void Reset() { started = false; HZAd<HZVideoAd>.fetched = HZAd<HZInterstitialAd>.fetched = false; }
 	}
 
-	public static class HZVideoAd
+	// Heyzap's video and interstitial ads work alike; each type keeps its own fetched ad.
+	public class HZAd<T>
 	{
 		internal static bool fetched;
 		public static void fetch() { fetched = HeyzapAds.started; }
@@ -20,22 +21,12 @@ namespace Heyzap
 		{
 			if (!fetched) return;
 			fetched = false;
-			UnityEngine.Engine.Write("Ad: Heyzap video");
+			UnityEngine.Engine.Write(typeof(T) == typeof(HZVideoAd) ? "Ad: Heyzap video" : "Ad: Heyzap interstitial");
 		}
 	}
 
-	public static class HZInterstitialAd
-	{
-		internal static bool fetched;
-		public static void fetch() { fetched = HeyzapAds.started; }
-		public static bool isAvailable() { return fetched; }
-		public static void show()
-		{
-			if (!fetched) return;
-			fetched = false;
-			UnityEngine.Engine.Write("Ad: Heyzap interstitial");
-		}
-	}
+	public class HZVideoAd : HZAd<HZVideoAd> { }
+	public class HZInterstitialAd : HZAd<HZInterstitialAd> { }
 }
 
 namespace UnityEngine.Advertisements

@@ -211,7 +211,10 @@ public class TrackTests : Play
 		Assert.Matches("^Number Of Passenger: [12]$", Text("TextForNumberOfPassengerOnBoard"));
 		Engine.Step(3);
 		Assert.Null(Find("TextForNumberOfPassengerOnBoard"));
-		Engine.Step(4.5f);
+		Engine.Step(2);
+		Assert.Equal("Fade", GUI.drawnTexture.name);
+		Assert.InRange(GUI.drawnColor.a, 0.1f, 0.7f);
+		Engine.Step(2.5f);
 		Assert.Equal("LevelComplete", Scene);
 		Engine.Step(2);
 		Assert.True(Find("Star1").transform.localScale.x >= 0.2f);
@@ -321,7 +324,7 @@ public class TrackTests : Play
 		Load("Menu");
 		PlayerPrefs.SetString("RestartLevelName", "Track02");
 		Load("GameOver");
-		Assert.Equal(1, Engine.Log.Count(l => l.StartsWith("Ad: ")));
+		Assert.Equal(new[] { "Ad: Heyzap video" }, Engine.Log.Where(l => l.StartsWith("Ad: ")));
 		Engine.Tap("Retry");
 		Assert.Equal("Track02", Scene);
 		Load("GameOver");
@@ -335,6 +338,9 @@ public class TrackTests : Play
 		Assert.Equal("SelectLevel", Scene);
 		Assert.Equal(1, PlayerPrefs.GetInt("EnableTrack3"));
 		Assert.Equal(1, Engine.Log.Count(l => l.StartsWith("Ad: ")));
+		MenuButtons.showAd = MenuButtons.OnlyOnce = true;
+		Load("LevelComplete");
+		Assert.True(Logged("Ad: Unity Ads"));
 	}
 
 	[Fact]

@@ -122,8 +122,9 @@ public static partial class Scenes
 		Text("TextForNumberOfPassengerOnBoard", "", "PassengerText");
 		GameObject stopText = Text("TextFor_StopAtTheStation", "Stop at the station").gameObject;
 		stopText.With<GUITextureAnimation>();
-		Obj("Sound").With<AudioSource>();
-		GameObject.Find("Sound").With<Sound>(s => s.TrainSounds = new[] { new AudioClip("TrainRun"), new AudioClip("TrainFast"), new AudioClip("TrainHorn") });
+		GameObject sound = Obj("Sound");
+		sound.With<AudioSource>();
+		sound.With<Sound>(s => s.TrainSounds = new[] { new AudioClip("TrainRun"), new AudioClip("TrainFast"), new AudioClip("TrainHorn") });
 		Obj("SoundEffects").With<SoundEffectsHelper>(s =>
 		{
 			s.TrainPlayer = player; s.BellSound = new AudioClip("Bell"); s.HornSound = new AudioClip("Horn");
@@ -134,8 +135,9 @@ public static partial class Scenes
 		Menu("Pause", b => { b.PauseUnpauseButton = true; controls(b); });
 		Menu("Resume", b => { b.ResumeButton = true; controls(b); }, pauseMenu.transform);
 		Menu("PauseToMenu", b => b.PauseBackToMenu = true, pauseMenu.transform);
-		Obj("Water").With<Renderer>();
-		GameObject.Find("Water").With<ScrollUV>();
+		GameObject water = Obj("Water");
+		water.With<Renderer>();
+		water.With<ScrollUV>();
 
 		// Along the track: the station, whose platform shows once the train comes.
 		GameObject station = Point("Station", 0, 20);
@@ -206,8 +208,9 @@ public static partial class Scenes
 		}
 
 		Obj("Level").With<ActiveTrainInScene>(a => { a.Trains = trains; a.CarriageAChild = contentsA; a.CarriageBChild = contentsB; });
-		Obj("Mode").With<ActivatingAnimal_PassengerCarriage>(a => { a.AnimalCarriage = animalCarriage; a.PassengerCarriage = passengerCarriage; });
-		GameObject.Find("Mode").With<AnimalEndPoint_Or_HumanEndPoint>(a => { a.AnimalEndPoint = animalEnd; a.HumanEndPoint = humanEnd; });
-		GameObject.Find("Mode").With<AnimalsOrPassenger>(a => { a.Animals = animals; a.Passengers = passengers; });
+		GameObject mode = Obj("Mode");
+		mode.With<ActivatingAnimal_PassengerCarriage>(a => { a.AnimalCarriage = animalCarriage; a.PassengerCarriage = passengerCarriage; });
+		mode.With<AnimalEndPoint_Or_HumanEndPoint>(a => { a.AnimalEndPoint = animalEnd; a.HumanEndPoint = humanEnd; });
+		mode.With<AnimalsOrPassenger>(a => { a.Animals = animals; a.Passengers = passengers; });
 	}
 }

@@ -21,6 +21,10 @@ public static class Program
 				switch (words[0])
 				{
 					case "tap": Engine.Tap(arg); break;
+					case "hold":
+						string[] hold = arg.Split(' ', 2);
+						Engine.Tap(hold.Length > 1 ? hold[1] : "", float.Parse(hold[0], CultureInfo.InvariantCulture));
+						break;
 					case "key" when arg == "escape": Engine.Key(KeyCode.Escape); break;
 					case "slide": GameObject.Find("Slider").GetComponent<UnityEngine.UI.Slider>().value = float.Parse(arg, CultureInfo.InvariantCulture); break;
 					case "wait": Engine.Step(float.Parse(arg, CultureInfo.InvariantCulture)); break;
@@ -29,7 +33,7 @@ public static class Program
 						foreach (var pref in Engine.Prefs) Console.WriteLine(pref.Key + " = " + pref.Value);
 						break;
 					case "": break;
-					default: Console.WriteLine("Commands: tap NAME, key escape, slide N, wait SECONDS, look, prefs, quit"); break;
+					default: Console.WriteLine("Commands: tap NAME, hold SECONDS NAME, key escape, slide N, wait SECONDS, look, prefs, quit"); break;
 				}
 			}
 			catch (Exception e) when (e.Message.StartsWith("No button") && e is ArgumentException || e is FormatException || e is NullReferenceException)

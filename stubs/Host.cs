@@ -39,8 +39,8 @@ namespace UnityEngine
 		{
 			get
 			{
-				if (!down && !up) return new Touch[0];
-				return new[] { new Touch { position = mousePosition, phase = down ? TouchPhase.Began : TouchPhase.Ended } };
+				if (!held && !up) return new Touch[0];
+				return new[] { new Touch { position = mousePosition, phase = down ? TouchPhase.Began : up ? TouchPhase.Ended : TouchPhase.Stationary } };
 			}
 		}
 	}

@@ -154,12 +154,15 @@ namespace UnityEngine
 		{
 			Engine.invokes.Add(new Engine.Call { target = this, method = methodName, due = Time.time + time, rate = repeatRate });
 		}
+		public void CancelInvoke(string methodName) { Engine.invokes.RemoveAll(c => c.target == this && c.method == methodName); }
+		public bool IsInvoking(string methodName) { return Engine.invokes.Exists(c => c.target == this && c.method == methodName); }
 
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
 			if (routine.MoveNext()) Engine.coroutines.Add((this, routine));
 			return new Coroutine();
 		}
+		public void StopAllCoroutines() { Engine.coroutines.RemoveAll(c => c.owner == this); }
 
 		public static void print(object message) { Engine.Write(message == null ? "Null" : message.ToString()); }
 	}

@@ -101,7 +101,7 @@ public static partial class Scenes
 		handBrake.With<HandBrakeScript>();
 		Transform target = player.transform;
 		GameObject above = Obj("AboveView", null, 0, 5, -10), front = Obj("FronView"), side = Obj("SideView", null, 20, 2, 0);
-		GameObject top = Obj("TopView"), passengerView = Obj("PassengerView"), destroyView = Obj("DestroyView", null, 15, 5, 0);
+		GameObject top = Obj("TopView"), passengerView = Obj("PassengerView", null, 4, 2, 0), destroyView = Obj("DestroyView", null, 15, 5, 0);
 		above.With<SmoothFollow>(s => s.target = target);
 		side.With<SmoothRotation>(s => { s.Target = target; s.RotationSpeed = 1; });
 		passengerView.With<Animator>();

@@ -27,9 +27,10 @@ public class MenuTests : Play
 	public void BackButtonAndBackKeyGoOneScreenBack()
 	{
 		Load("SelectLevel");
-		Press("Back");
+		Engine.Tap("Back", 0.5f);
+		Engine.Step(0);
 		Assert.Equal("SelectCircus_Passenger_Transport", Scene);
-		Assert.True(Logged("Ad: StartApp"));
+		Assert.Equal(1, Engine.Log.Count(l => l == "Ad: StartApp"));
 		Press("Back");
 		Assert.Equal("Menu", Scene);
 		Press("Back");
@@ -57,6 +58,7 @@ public class MenuTests : Play
 		Assert.False(MenuButtons.Sound);
 		Load("Menu");
 		Assert.False(Get<AudioSource>("Music").isPlaying);
+		Assert.Equal("Play", Get<GUITexture>("Play").texture.name);
 		Assert.Equal("SoundOnOff pressed", Get<GUITexture>("SoundOnOff").texture.name);
 		Press("MusicOnOff");
 		Press("SoundOnOff");

@@ -126,6 +126,9 @@ public class TrackTests : Play
 		Engine.Step(0);
 		Assert.StartsWith("PassengerCameraAnimation", Get<Animator>("PassengerView").state);
 		Assert.NotEqual("PassengerCameraStaticAnimation", Get<Animator>("PassengerView").state);
+		// The animation's end puts the camera back in the pose it rested in.
+		Get<PassengerViewAnimation>("PassengerView").DisableAnimator();
+		Assert.Equal((new Vector3(4, 2, 0), Quaternion.identity), (Find("PassengerView").transform.position, Find("PassengerView").transform.rotation));
 	}
 
 	[Fact]
@@ -164,6 +167,12 @@ public class TrackTests : Play
 		Engine.Step(3);
 		Assert.Equal("Number Of Passenger: 0", Text("TextForNumberOfPassengerOnBoard"));
 		Assert.NotNull(Find("Man"));
+		// Stopped, the passengers set off; when the train moves on, they stand still.
+		Drive(0, 0.5f);
+		Drive(10, 0);
+		Vector3 man = Find("Man").transform.position;
+		Engine.Step(0.5f);
+		Assert.Equal(man, Find("Man").transform.position);
 	}
 
 	[Fact]
@@ -207,9 +216,9 @@ public class TrackTests : Play
 		Assert.Equal(0, AdjustSpeedOfTrain.currentSpeed);
 		Assert.Null(Find("Slider"));
 		Assert.Equal(1, PlayerPrefs.GetInt("PEnableTrack2"));
-		Engine.Step(2.5f);
-		Assert.Matches("^Number Of Passenger: [12]$", Text("TextForNumberOfPassengerOnBoard"));
-		Engine.Step(3);
+		Engine.Step(1.5f);
+		Assert.Equal("Number Of Passenger: 1", Text("TextForNumberOfPassengerOnBoard"));
+		Engine.Step(4);
 		Assert.Null(Find("TextForNumberOfPassengerOnBoard"));
 		Engine.Step(2);
 		Assert.Equal("Fade", GUI.drawnTexture.name);
@@ -219,6 +228,17 @@ public class TrackTests : Play
 		Engine.Step(2);
 		Assert.True(Find("Star1").transform.localScale.x >= 0.2f);
 		Assert.Equal(0, Find("Star2").transform.localScale.x);
+	}
+
+	[Fact]
+	public void PassengersGetOffUpToTheTotalOfFifteen()
+	{
+		Board(0);
+		Drive(10, 26);
+		// Keeps the level open past the fade.
+		Object.Destroy(Get<DropThePassengerAtNextStop>("EndPoint"));
+		Engine.Step(20);
+		Assert.Equal(15, Engine.Objects.Count(o => o.name == "Passenger(Clone)"));
 	}
 
 	[Fact]

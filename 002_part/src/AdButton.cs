@@ -31,55 +31,54 @@ public class AdButton : MonoBehaviour
   void   Update ()  {
   
 
-   // GetMouseButton stays true on every frame the button is held, so a held touch over the texture
-   // opens the page on each of those frames, not once per tap. HitTest needs a GUITexture on this
-   // object.
-   if ( ChinchiAd  &&  Input.GetMouseButton (0) && GetComponent<GUITexture>().HitTest(Input.mousePosition) ) 
+   // GetMouseButtonUp is true on the frame a touch over the texture is released, so the page opens
+   // once per tap. HitTest needs a GUITexture on this object.
+   if ( ChinchiAd  &&  Input.GetMouseButtonUp (0) && GetComponent<GUITexture>().HitTest(Input.mousePosition) ) 
    {
       Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.tuk.chingchi.auto.rickshaw.apps&hl=en");
    }
 
-   if ( ChinchiLoderAd  &&  Input.GetMouseButton (0) && GetComponent<GUITexture>().HitTest(Input.mousePosition) ) 
+   if ( ChinchiLoderAd  &&  Input.GetMouseButtonUp (0) && GetComponent<GUITexture>().HitTest(Input.mousePosition) ) 
    {
       Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.drive.offroad.chingchi.loader.apps");
    }
 
-   if ( PakistaniTruckAd  &&  Input.GetMouseButton (0) && GetComponent<GUITexture>().HitTest(Input.mousePosition) ) 
+   if ( PakistaniTruckAd  &&  Input.GetMouseButtonUp (0) && GetComponent<GUITexture>().HitTest(Input.mousePosition) ) 
    {
       Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.real.pk.truck.drive.apps");
    }
 
-   if ( Chingchi2Ad  &&  Input.GetMouseButton (0) && GetComponent<GUITexture>().HitTest(Input.mousePosition) ) 
+   if ( Chingchi2Ad  &&  Input.GetMouseButtonUp (0) && GetComponent<GUITexture>().HitTest(Input.mousePosition) ) 
    {
       Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.real.auto.chingchi.rickshaw.drive.apps");
    }
 
-   if ( DesertTruckAd  &&  Input.GetMouseButton (0) && GetComponent<GUITexture>().HitTest(Input.mousePosition) ) 
+   if ( DesertTruckAd  &&  Input.GetMouseButtonUp (0) && GetComponent<GUITexture>().HitTest(Input.mousePosition) ) 
    {
       Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.extreme.desert.truck.cargo.apps");
    }
 
-   if ( StuntCarAd  &&  Input.GetMouseButton (0) && GetComponent<GUITexture>().HitTest(Input.mousePosition) ) 
+   if ( StuntCarAd  &&  Input.GetMouseButtonUp (0) && GetComponent<GUITexture>().HitTest(Input.mousePosition) ) 
    {
       Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.extreme.stunts.cars.sim.free.apps");
    }
 
-   if ( Train1Ad  &&  Input.GetMouseButton (0) && GetComponent<GUITexture>().HitTest(Input.mousePosition) ) 
+   if ( Train1Ad  &&  Input.GetMouseButtonUp (0) && GetComponent<GUITexture>().HitTest(Input.mousePosition) ) 
    {
       Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.trains.bullet.sim.subway.free.apps");
    }
 
-   if ( Jeep1Ad  &&  Input.GetMouseButton (0) && GetComponent<GUITexture>().HitTest(Input.mousePosition) ) 
+   if ( Jeep1Ad  &&  Input.GetMouseButtonUp (0) && GetComponent<GUITexture>().HitTest(Input.mousePosition) ) 
    {
       Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.offroad.drive.jeep.hill.adventure.apps");
    }
 
-   if ( ArmyTruckAd  &&  Input.GetMouseButton (0) && GetComponent<GUITexture>().HitTest(Input.mousePosition) ) 
+   if ( ArmyTruckAd  &&  Input.GetMouseButtonUp (0) && GetComponent<GUITexture>().HitTest(Input.mousePosition) ) 
    {
       Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.army.truck.driver.duty.sim.free.apps");
    }
 
-   if ( TouristBustAd  &&  Input.GetMouseButton (0) && GetComponent<GUITexture>().HitTest(Input.mousePosition) ) 
+   if ( TouristBustAd  &&  Input.GetMouseButtonUp (0) && GetComponent<GUITexture>().HitTest(Input.mousePosition) ) 
    {
       Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.hill.bus.drive.free.apps");
    }

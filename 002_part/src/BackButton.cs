@@ -12,7 +12,7 @@ public class BackButton : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
-		if(Input.GetMouseButton(0) && GetComponent<GUITexture>().HitTest(Input.mousePosition))
+		if(Input.GetMouseButtonDown(0) && GetComponent<GUITexture>().HitTest(Input.mousePosition))
 		{
 			StartAppWrapper.showAd();
 			StartAppWrapper.loadAd(); // call before showAd() to preload ad content

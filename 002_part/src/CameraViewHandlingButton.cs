@@ -25,7 +25,7 @@ public class CameraViewHandlingButton : MonoBehaviour
 	}
 
 	// Update is called once per frame
-	void FixedUpdate () 
+	void Update () 
 	{
 		if(Enable_AND_Disable_Button.PassengerCameraView)
 		{
@@ -36,7 +36,7 @@ public class CameraViewHandlingButton : MonoBehaviour
 			PassengerView.gameObject.SetActive(true);
 
 			transform.GetComponent<GUITexture>().enabled = false;
-			// OnlyOnce records that the passenger view was shown. On the first step after the flag
+			// OnlyOnce records that the passenger view was shown. On the first frame after the flag
 			// clears, the camera Counter points at is restored and the button reappears.
 			OnlyOnce = true;
 		}
@@ -84,7 +84,7 @@ public class CameraViewHandlingButton : MonoBehaviour
 		}
 
 			// Taps are read even while the passenger view is forced. The passenger block overrides
-			// that choice on the next step.
+			// that choice on the next frame.
 			if(Input.GetMouseButtonDown(0) && GetComponent<GUITexture>().HitTest(Input.mousePosition))
 			{			
 		
@@ -131,7 +131,7 @@ public class CameraViewHandlingButton : MonoBehaviour
 				}
 			}
 
-		// Checked last, so the destroy view replaces any camera chosen above in the same step.
+		// Checked last, so the destroy view replaces any camera chosen above in the same frame.
 		if(DisablingTheTrainOnTheTrack.DisableTheTrainOnTheTrack)
 		{
 

@@ -46,6 +46,7 @@ public class GUITEXTEFFECT : MonoBehaviour {
 		TempColor.a = 1f;
 		GuiTextGameObject.GetComponent<GUIText>().material.color = TempColor;
 		
+		StopAllCoroutines();
 		StartCoroutine(Fade("XP 20"));
 		
 		TrainTouchTheCar_Or_Not1.TrainHitTheCar = false;
@@ -62,6 +63,7 @@ public class GUITEXTEFFECT : MonoBehaviour {
 		
 		
 		
+		StopAllCoroutines();
 		StartCoroutine(Fade("XP 20"));}
 	
 	}
@@ -74,6 +76,7 @@ public class GUITEXTEFFECT : MonoBehaviour {
 		TempColor.a = 1f;
 		GuiTextGameObject.GetComponent<GUIText>().material.color = TempColor;
 		
+	StopAllCoroutines();
 	StartCoroutine(Fade("+15"));
 	}
 	

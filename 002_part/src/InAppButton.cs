@@ -18,7 +18,7 @@ public class InAppButton : MonoBehaviour {
 	void Update () {
 	if(InApp)
 	{
-	if(Input.GetMouseButton(0) && GetComponent<GUITexture>().HitTest(Input.mousePosition))
+	if(Input.GetMouseButtonDown(0) && GetComponent<GUITexture>().HitTest(Input.mousePosition))
 	{
 		ChaneOpacity(this.GetComponent<GUITexture>());
 		Application.LoadLevelAsync("InAppPurchase");
@@ -28,7 +28,7 @@ public class InAppButton : MonoBehaviour {
 		
 				if(BackToMenu)
 	{
-	if(Input.GetMouseButton(0) && GetComponent<GUITexture>().HitTest(Input.mousePosition))
+	if(Input.GetMouseButtonDown(0) && GetComponent<GUITexture>().HitTest(Input.mousePosition))
 	{
 		ChaneOpacity(this.GetComponent<GUITexture>());
 		Application.LoadLevelAsync("Menu");

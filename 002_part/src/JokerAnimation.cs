@@ -23,9 +23,9 @@ public class JokerAnimation : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-		// While the button flag stays set, Invoke is scheduled every frame until
+		// While the button flag stays set, one Invoke at a time is scheduled until
 		// DeactivateAnimation clears PlayAnimation 4 seconds later.
-		if(PassengerButton.PassengerButton_Is_Pressesd && PlayAnimation)
+		if(PassengerButton.PassengerButton_Is_Pressesd && PlayAnimation && !IsInvoking("DeactivateAnimation"))
 	{
 		anim.enabled = true;
 		Invoke("DeactivateAnimation", 4f);

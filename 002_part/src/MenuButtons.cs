@@ -62,7 +62,8 @@ public class MenuButtons : MonoBehaviour
 				if (Music1) {
 					MusicObj.GetComponent<AudioSource> ().Play ();
 				} else {
-					gameObject.GetComponent<GUITexture> ().texture = ClickTexture;
+					if (MenuMusicOnOffButton)
+						gameObject.GetComponent<GUITexture> ().texture = ClickTexture;
 					MusicObj.GetComponent<AudioSource> ().Stop ();
 				}
 			}
@@ -118,7 +119,7 @@ public class MenuButtons : MonoBehaviour
 
 
 		// GetMouseButton is true every frame while held, so these handlers can fire repeatedly
-		// until the scene changes; the toggle below flips each frame while held.
+		// until the scene changes; the toggle and links below act once, on release.
 		if (RetryButton)
 			if (Input.GetMouseButton (0) && GetComponent<GUITexture> ().HitTest (Input.mousePosition)) {
 			if (Loading != null) {
@@ -131,7 +132,7 @@ public class MenuButtons : MonoBehaviour
 			}
 
 			if (SteeringAndButtonButton)
-			if (Input.GetMouseButton (0) && GetComponent<GUITexture> ().HitTest (Input.mousePosition)) {
+			if (Input.GetMouseButtonUp (0) && GetComponent<GUITexture> ().HitTest (Input.mousePosition)) {
 					if (gameObject.GetComponent<GUITexture> ().texture == DefaultTexture)
 						gameObject.GetComponent<GUITexture> ().texture = ClickTexture;
 					else
@@ -139,7 +140,7 @@ public class MenuButtons : MonoBehaviour
 				}
 
 		if (GameLinkButton)
-			if (Input.GetMouseButton (0) && GetComponent<GUITexture> ().HitTest (Input.mousePosition)) {
+			if (Input.GetMouseButtonUp (0) && GetComponent<GUITexture> ().HitTest (Input.mousePosition)) {
 				if (gameObject.name == "Tank Assassin") {
 					Application.OpenURL ("https://store.example/apps/details?id=com.example.tank.assassin");
 				} else {
@@ -192,18 +193,18 @@ public class MenuButtons : MonoBehaviour
 		}
 
 		if (RateUsButton)
-			if (Input.GetMouseButton (0) && GetComponent<GUITexture> ().HitTest (Input.mousePosition)) {
+			if (Input.GetMouseButtonUp (0) && GetComponent<GUITexture> ().HitTest (Input.mousePosition)) {
 				ChaneOpacity (gameObject.GetComponent<GUITexture> ());
 				Application.OpenURL ("https://store.example/apps/details?id=com.example.circus.transport");
 		}
 
 			if (GoatGame_AD)
-			if (Input.GetMouseButton (0) && GetComponent<GUITexture> ().HitTest (Input.mousePosition)) {
+			if (Input.GetMouseButtonUp (0) && GetComponent<GUITexture> ().HitTest (Input.mousePosition)) {
 					ChaneOpacity (gameObject.GetComponent<GUITexture> ());
 					Application.OpenURL ("https://store.example/apps/details?id=com.example.goat.rampage");
 				}
 			if (DogGame_AD)
-			if (Input.GetMouseButton (0) && GetComponent<GUITexture> ().HitTest (Input.mousePosition)) {
+			if (Input.GetMouseButtonUp (0) && GetComponent<GUITexture> ().HitTest (Input.mousePosition)) {
 					ChaneOpacity (gameObject.GetComponent<GUITexture> ());
 					Application.OpenURL ("https://store.example/apps/details?id=com.example.police.dog");
 				}
@@ -220,6 +221,7 @@ public class MenuButtons : MonoBehaviour
 					// Needs the pause button's Awake to have run in this scene or the static is
 					// null or points at a destroyed object.
 					PauseChangeTextureResumeButtonPressed.GetComponent<GUITexture> ().texture = PauseTexture;
+					PauseChangeTextureResumeButtonPressed.GetComponent<MenuButtons> ().paused = false;
 
 
 					PauseMenu.SetActive (false);
@@ -233,13 +235,12 @@ public class MenuButtons : MonoBehaviour
 						AutoTargetForPause.gameObject.SetActive (true);
 					}
 					if (SmokeForPause != null) {
-						// Smoke and flare are enabled through the GUITexture here but through
-						// SetActive in the pause branch, so the two sides must match the pause
-						// handler.
-						SmokeForPause.gameObject.GetComponent<GUITexture> ().enabled = true;
+						// Smoke is shown again through SetActive and flare through its GUITexture,
+						// as the pause branch hid them.
+						SmokeForPause.gameObject.SetActive (true);
 					}
 					if (FlareForePause != null) {
-						FlareForePause.gameObject.SetActive (true);
+						FlareForePause.gameObject.GetComponent<GUITexture> ().enabled = true;
 					}
 					if (HealthBarForPause != null) {
 						HealthBarForPause.gameObject.SetActive (true);
@@ -272,7 +273,7 @@ public class MenuButtons : MonoBehaviour
 						SmokeForPause.gameObject.SetActive (true);
 					}
 					if (FlareForePause != null) {
-						FlareForePause.gameObject.SetActive (true);
+						FlareForePause.gameObject.GetComponent<GUITexture> ().enabled = true;
 					}
 					if (HealthBarForPause != null) {
 						HealthBarForPause.gameObject.SetActive (true);
@@ -363,8 +364,8 @@ public class MenuButtons : MonoBehaviour
 
 		if (PauseUnpauseButton)
 			if (Input.GetMouseButtonDown (0) && GetComponent<GUITexture> ().HitTest (Input.mousePosition)) {
-				// paused starts false, so the first tap pauses; the else path relies on
-				// togglePause to flip it back.
+				// paused starts false, so the first tap pauses and sets it; the next tap, or the
+				// resume button, clears it.
 				if (paused == false) {
 					
 					print("PAuseSEESES");
@@ -374,6 +375,7 @@ public class MenuButtons : MonoBehaviour
 					//Check Timescale
 					if(Time.timeScale==1)
 					Time.timeScale = 0;
+					paused = true;
 
 
 						gameObject.GetComponent<GUITexture> ().texture = ClickTexture;
@@ -444,9 +446,9 @@ public class MenuButtons : MonoBehaviour
 							Timer.gameObject.SetActive (true);
 							}
 
-						// Outside the Tutorial this is the only place paused is flipped back and
-						// the menu hidden; inside the Tutorial neither happens.
-						paused = togglePause ();
+						// Outside the Tutorial this button flips paused back and hides the menu;
+						// inside the Tutorial neither happens.
+						paused = false;
 						PauseMenu.SetActive (false);
 
 

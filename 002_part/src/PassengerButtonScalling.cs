@@ -16,9 +16,9 @@ public class PassengerButtonScalling : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Wait stops a second coroutine starting while one runs; it is cleared only inside the
-		// grow loop.
+		// Wait stops a second coroutine starting while one runs; it is cleared as one starts.
 		if (Wait) {
+			Wait=false;
 			StartCoroutine(Scalling());
 		}
 

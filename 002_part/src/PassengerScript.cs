@@ -77,8 +77,8 @@ public class PassengerScript : MonoBehaviour {
 		if(DropThePassengerAtNextStop.Not_Drop_Passenger_At_The_First_Stop == true) {
 			if(gameObject.name == "Train06_CarriageB") {
 				// Starts spawning once the train speed reaches zero; the one-shot flag keeps later
-				// frames from stacking more InvokeRepeating timers, which are never cancelled
-				// here.
+				// frames from stacking more InvokeRepeating timers, which stop once the shared
+				// count reaches the total.
 				if(AdjustSpeedOfTrain.currentSpeed <= 0.0f && OnlyOnce2 == true) {
 					// CarriageB spawns every 1.5 s after a 1 s delay, while CarriageA spawns every
 					// 1 s.
@@ -409,16 +409,14 @@ public class PassengerScript : MonoBehaviour {
 					
 					col.gameObject.tag = "PassengerOutOfTrain1_Bec_OF_Counter_Problem";
 				}
-				else {
-					if(PassengerText != null) {
-						TotalPassengerOnBothCarriage_For_GUItext = CountingPassenger + CountingPassenger2; 
-					}
-					if(CountingPassenger + CountingPassenger2 > 0) {
-						PassengerText.GetComponent<GUIText>().text = "Number Of Passenger: " +  TotalPassengerOnBothCarriage_For_GUItext; 
-					}
-					else if(PassengerText != null) {
-						PassengerText.gameObject.SetActive(false);
-					}
+				if(PassengerText != null) {
+					TotalPassengerOnBothCarriage_For_GUItext = CountingPassenger + CountingPassenger2; 
+				}
+				if(CountingPassenger + CountingPassenger2 > 0) {
+					PassengerText.GetComponent<GUIText>().text = "Number Of Passenger: " +  TotalPassengerOnBothCarriage_For_GUItext; 
+				}
+				else if(PassengerText != null) {
+					PassengerText.gameObject.SetActive(false);
 				}
 				
 			}
@@ -438,6 +436,11 @@ public class PassengerScript : MonoBehaviour {
 	}
 
 	void InstantiagePlayer_Train06_CarriageA() {
+		// Both carriages share the count; the total is set along with the first spawn.
+		if(TotalNumberOfInstantiate > 0 && CounterForInstantiate >= TotalNumberOfInstantiate) {
+			CancelInvoke("InstantiagePlayer_Train06_CarriageA");
+			return;
+		}
 		CounterForInstantiate++;
 		// Random.Range with int arguments excludes the upper bound, so any index into the array
 		// can be chosen; an empty array throws.
@@ -446,6 +449,10 @@ public class PassengerScript : MonoBehaviour {
 	}
 	
 	void InstantiagePlayer_Train06_CarriageB() {
+		if(TotalNumberOfInstantiate > 0 && CounterForInstantiate >= TotalNumberOfInstantiate) {
+			CancelInvoke("InstantiagePlayer_Train06_CarriageB");
+			return;
+		}
 		CounterForInstantiate++;
 		int randomIndex = Random.Range(0, PassengerGameObjects.Length);
 		Instantiate(PassengerGameObjects[randomIndex], DoorPosition.transform.position, Quaternion.identity);

@@ -23,7 +23,9 @@ public class PassengerViewAnimation : MonoBehaviour {
 
 	void Start ()
 	{
-
+		// The pose the camera rests in, restored when the animator is turned off.
+		TempPos = transform.position;
+		Rot = transform.rotation;
 	}
 	
 	// Update is called once per frame

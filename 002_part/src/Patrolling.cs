@@ -53,6 +53,9 @@ public class Patrolling : MonoBehaviour {
                             }
                             Velocity = MoveDirection.normalized * Speed;
                         }
+                        else {
+                            Velocity = Vector3.zero;
+                        }
                     }
                     else {
                         Velocity = Vector3.zero;
@@ -67,9 +70,9 @@ public class Patrolling : MonoBehaviour {
             targetPosition.y = transform.position.y;
             transform.LookAt(targetPosition);
 
-            // Movement is applied directly to the transform along its facing, so the computed
-            // Velocity never drives the Rigidbody.
-            transform.position+= transform.forward * Time.deltaTime * Speed;
+            // Movement is applied directly to the transform along its facing at the computed
+            // Velocity's speed, which is zero after the last waypoint or while the train moves.
+            transform.position+= transform.forward * Time.deltaTime * Velocity.magnitude;
 		}
 
 		else {

@@ -32,10 +32,10 @@ public class Patrolling : MonoBehaviour {
     void Update() {
         if(transform.gameObject.GetComponentInChildren<RayCasting_ForGoingInsideOfTrain>().You_Can_Go_Inside_The_Train == true) {
             if(transform.gameObject.tag == "Passenger") {
-                float U = Vector3.Distance(transform.position, PositionOfTrain);
+                float DistanceToTrain = Vector3.Distance(transform.position, PositionOfTrain);
                 // Only passengers within 500 units of the shared train position advance waypoints,
                 // and only while the train speed is at most 1.
-                if(U < 500) {
+                if(DistanceToTrain < 500) {
                     if(curWayPoint < waypoints.Length && waypoints[curWayPoint] != null) {
                         if(AdjustSpeedOfTrain.currentSpeed <= 1) {
                             targetPosition = waypoints[curWayPoint].position;
@@ -47,9 +47,7 @@ public class Patrolling : MonoBehaviour {
                             // Within 1.5 units the next waypoint becomes the target; after the
                             // last one the target stays at the final point.
                             if (MoveDirection.magnitude < 1.5f) {
-                                if (curWayPoint == curWayPoint) {
-                                    curWayPoint++;
-                                }
+                                curWayPoint++;
                             }
                             Velocity = MoveDirection.normalized * Speed;
                         }

@@ -14,16 +14,15 @@ public class StarAccordintToScore : MonoBehaviour
 	{
 		print("Total Number of Stops: " + GUITEXTEFFECT.TotalNumberOfPassengerStops);
 		print("Stops at which Train Stops: " + GUITEXTEFFECT.PassengerStopsAtWhichTrainStop);
-		int TotalNumberOfPassengerStops_Private = GUITEXTEFFECT.TotalNumberOfPassengerStops;
-		int TotalNumberOfPassengerStops_Private1 = GUITEXTEFFECT.PassengerStopsAtWhichTrainStop;
+		int StopsAtWhichTrainStop = GUITEXTEFFECT.PassengerStopsAtWhichTrainStop;
 		// Three or more stops served give three stars, exactly two give two, and zero, one or a
 		// negative count give one.
-		if (TotalNumberOfPassengerStops_Private1 >= 3)
+		if (StopsAtWhichTrainStop >= 3)
 		{
 			print("3 Start");
 			Stars = 3;
 		}
-		else if (TotalNumberOfPassengerStops_Private1 > 1 && TotalNumberOfPassengerStops_Private1 <= 2)
+		else if (StopsAtWhichTrainStop > 1 && StopsAtWhichTrainStop <= 2)
 		{
 			print("2 Start");
 			Stars = 2;

@@ -2,14 +2,14 @@ using UnityEngine;
 
 public class GUITextureAnimation : MonoBehaviour {
 
-	private int i;
+	private int ColorChanges;
 	private float HowMuchTimePassed;
 	private bool ChangeColor;
 	private bool RunUpdate = true;
 	// Use this for initialization
 	void Start () 
 	{
-		i = 0;
+		ColorChanges = 0;
 	}
 	
 	// Update is called once per frame
@@ -29,7 +29,7 @@ public class GUITextureAnimation : MonoBehaviour {
 
 	void ColorMethod()
 	{
-		i ++;
+		ColorChanges ++;
 		if(ChangeColor == false)
 		{
 			transform.gameObject.GetComponent<GUIText>().color = Color.blue;
@@ -45,6 +45,6 @@ public class GUITextureAnimation : MonoBehaviour {
 	void Deactivate()
 	{
 		transform.gameObject.SetActive(false);
-		i = 0;
+		ColorChanges = 0;
 	}
 }

@@ -2,21 +2,21 @@ using UnityEngine;
 
 public class PassengerViewAnimation : MonoBehaviour {
 
-	Vector3 TempPos;
+	Vector3 RestPosition;
 
 	private bool OnlyOnce = true;
 
-	private Quaternion Rot;
+	private Quaternion RestRotation;
 
 	/// <summary>
 	/// Static, so reset in Awake. It grows every frame the button is unpressed, and its parity
 	/// picks which animation plays on a press.
 	/// </summary>
-	private static int i = 3;
+	private static int UnpressedFrames = 3;
 
 	void Awake ()
 	{
-		i = 3;
+		UnpressedFrames = 3;
 		GetComponent<Animator>().enabled = false;
 		PassengerButton.PassengerButton_Is_Pressesd = false;
 	}
@@ -24,8 +24,8 @@ public class PassengerViewAnimation : MonoBehaviour {
 	void Start ()
 	{
 		// The pose the camera rests in, restored when the animator is turned off.
-		TempPos = transform.position;
-		Rot = transform.rotation;
+		RestPosition = transform.position;
+		RestRotation = transform.rotation;
 	}
 	
 	// Update is called once per frame
@@ -36,7 +36,7 @@ public class PassengerViewAnimation : MonoBehaviour {
 		{
 			if(PassengerButton.PassengerButton_Is_Pressesd)
 			{
-				if(i % 2 == 0)
+				if(UnpressedFrames % 2 == 0)
 				{
 					GetComponent<Animator>().enabled = true;
 					GetComponent<Animator>().Play("PassengerCameraAnimation");
@@ -50,7 +50,7 @@ public class PassengerViewAnimation : MonoBehaviour {
 			}
 			else
 			{
-				i ++;
+				UnpressedFrames ++;
 				GetComponent<Animator>().enabled = true;
 				GetComponent<Animator>().Play("PassengerCameraStaticAnimation");
 			}
@@ -60,8 +60,8 @@ public class PassengerViewAnimation : MonoBehaviour {
 	public void DisableAnimator()
 	{
 		GetComponent<Animator>().enabled = false;
-		transform.position = TempPos;
-		transform.rotation = Rot;
+		transform.position = RestPosition;
+		transform.rotation = RestRotation;
 		print("DisableAnimator");
 	}
 }

@@ -1,5 +1,6 @@
 using UnityEngine;
 
+[AddComponentMenu ("Camera-Control/Smooth Follow")]
 public class SmoothFollow : MonoBehaviour {
 
 	
@@ -17,7 +18,6 @@ public class SmoothFollow : MonoBehaviour {
 	public float heightDamping = 2.0f;
 	public float rotationDamping = 3.0f;
 
-	[AddComponentMenu ("Camera-Control/Smooth Follow")]
 	void Awake () {
 	}
 	

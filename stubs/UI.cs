@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	[AttributeUsage(AttributeTargets.All)]
+	[AttributeUsage(AttributeTargets.Class)]
 	public class AddComponentMenu : Attribute
 	{
 		public AddComponentMenu(string menuName) { }

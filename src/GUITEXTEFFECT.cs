@@ -114,9 +114,9 @@ public class GUITEXTEFFECT : MonoBehaviour {
 	 GUITEXTEFFECT.PassengerStopsAtWhichTrainStop = 0;
 	}
 	
-	IEnumerator Fade(string text1)
+	IEnumerator Fade(string text)
 	{
-		GuiTextGameObject.GetComponent<GUIText>().text =  text1;
+		GuiTextGameObject.GetComponent<GUIText>().text =  text;
 		
 		// The text rises 0.24 per second and its alpha falls 0.3 per second. From full alpha it
 		// vanishes after about 3.3 seconds.

@@ -14,8 +14,4 @@ public class ScrollUV : MonoBehaviour
 		float offset_Y = Time.time * scrollSpeed_Y;
 		GetComponent<Renderer>().material.mainTextureOffset = new Vector2(offset_X, offset_Y);
 	}
-	//===================
-	public void Main()
-	{
-	}
 }

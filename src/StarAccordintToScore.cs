@@ -82,8 +82,4 @@ public class StarAccordintToScore : MonoBehaviour
 		scale.y = scale.y + 0.015f * Time.deltaTime * 35;
 		star.transform.localScale = scale;
 	}
-	
-	public void Main()
-	{
-	}
 }

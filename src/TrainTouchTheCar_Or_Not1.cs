@@ -37,8 +37,4 @@ public class TrainTouchTheCar_Or_Not1 : MonoBehaviour
 			}
 		}
 	}
-	
-	public void Main()
-	{
-	}
 }
